@@ -3,7 +3,126 @@ using System.Drawing;
 using System.Windows.Forms;
 
 namespace Accero {
-    partial class Form2 : Form {
+    /// <summary>
+    /// Form2 の概要の説明です。
+    /// </summary>
+    public partial class Form2 : Form {
+
+        int X;          //x軸のデータ
+        int PX;         //x軸の描画位置
+        int oldX;       //x軸の1つ前のデータ
+        int Yx;         //y軸のデータ
+        int oldYx;      //y軸の1つ前のデータ
+        int Yy;         //y軸のデータ
+        int oldYy;      //y軸の1つ前のデータ
+        int Yz;         //y軸のデータ
+        int oldYz;      //y軸の1つ前のデータ
+
+        /// <summary>
+        /// 加速度グラフ画面
+        /// </summary>
+        private void Display()
+        {
+            Graphics g;                  //画面描画用
+            int MaxX;                    //画面サイズX
+            int MaxY;                    //画面サイズY
+
+            // The 20-pixel margin leaves room for the vertical axis; with a 1016x622 client area
+            // the plot spans 996 by 602 pixels.
+            MaxX = ClientRectangle.Width - 20;
+            MaxY = ClientRectangle.Height - 20;
+            //
+            //座標を取得
+            //
+            g = CreateGraphics();
+            //
+            //原点の移動
+            //
+            g.TranslateTransform(20, MaxY / 2.0f);
+            //
+            //y軸を反転
+            //
+            g.ScaleTransform(1, -1);
+            //
+            //画面をクリア
+            //
+            g.Clear(Color.White);
+            //
+            //軸を書く
+            //
+            g.DrawLine(System.Drawing.Pens.Black, 0, 0, MaxX, 0);
+            g.DrawLine(System.Drawing.Pens.Black, 0, -MaxY / 2, 0, MaxY / 2);
+
+            //
+            //加速度の波形を表示
+            //
+            for (X = 0; X < Module1.Index; X++)
+            {
+                // Every redraw starts from zero, so the first sample is only an anchor and is
+                // never drawn itself.
+                if (X == 0) {
+                    PX = 0;
+                    oldX = PX;
+                    oldYx = 0;
+                    oldYy = 0;
+                    oldYz = 0;
+                }
+                else {
+                    // One sample per pixel: once PX passes MaxX, no more points fit, so measuring
+                    // stops and the timer halts.
+                    PX += 1;
+                    if (PX > MaxX)         //X軸が最大値を超えたら測定を止める
+                    {
+                        Module1.MsrFlag = 0;
+                        Timer1.Stop();
+                    }
+                    else {
+                        // The centred value must fit in a short; for example, 32000 minus -1000
+                        // throws OverflowException instead of wrapping.
+                        Yx = checked((short)(Module1.X_Data[X] - Module1.X_Center));
+                        Yy = checked((short)(Module1.Y_Data[X] - Module1.Y_Center));
+                        Yz = checked((short)(Module1.Z_Data[X] - Module1.Z_Center));
+
+                        g.DrawLine(Pens.Red, oldX, oldYx, PX, Yx);
+                        // oldX is updated after the red line but before blue and green, which
+                        // still draw from the same new PX.
+                        oldX = PX;
+                        oldYx = Yx;
+                        g.DrawLine(Pens.Blue, oldX, oldYy, PX, Yy);
+                        oldYy = Yy;
+                        g.DrawLine(Pens.Green, oldX, oldYz, PX, Yz);
+                        oldYz = Yz;
+                    }
+                }
+            }
+        }
+
+        private void Form2_Load(object sender, System.EventArgs e)
+        {
+            // Replaces the form instance held in Module1.F2 with this one.
+            Module1.F2 =  this;
+            Display();
+            //
+            //更新タイマーをセット
+            //
+            Timer1.Interval = 2000;
+            Timer1.Start();
+        }
+
+        private void Button1_Click(object sender, System.EventArgs e)
+        {
+            Display();
+            //
+            //更新タイマーをセット
+            //
+            Timer1.Interval = 2000;
+            Timer1.Start();
+        }
+
+        private void Timer1_Tick(object sender, System.EventArgs e)
+        {
+            Display();
+        }
 
         /// <summary>
         /// グラフ描画
@@ -59,6 +178,14 @@ namespace Accero {
                 graphpen = new Pen(Color.Red, 3);
                 e.Graphics.DrawLine(graphpen, x2, y2, x3, y3);
             }
+        }
+
+        private void Form2_Paint(object sender, PaintEventArgs e) {
+            Draw(e);
+        }
+
+        private void Form2_Click(object sender, EventArgs e) {
+            Invalidate();       // Paint draws the graph again
         }
     } // end of class F2
 } // end of namespace
