@@ -67,8 +67,8 @@ int SetCommState(int h, const DCB *dcb) {
 }
 
 int SetCommTimeouts(int h, const COMMTIMEOUTS *timeOut) {
-    if (fd_of(h) < 0)
-        return 0;
+    if (fd_of(h) < 0 || !isatty(fd_of(h)))
+        return 0;                                   /* no port */
     timeouts[fd_of(h)] = *timeOut;
     return 1;
 }
