@@ -47,6 +47,7 @@ namespace Accero {
         //Button1 Clicked
         private void Button1_Click(object sender, EventArgs e) {
             CommName = TextBox1.Text;
+            Module1.CloseHandle(hComm);       // Close the port of an earlier Connect
             hComm = Module1.CreateFile(ref CommName, (unchecked(((Int32)0x80000000))) | (unchecked(((Int32)0x40000000))), 0, IntPtr.Zero, 3, 128, IntPtr.Zero);
             if ((hComm != -1)) {
                 stDCB.BaudRate = 19200;
@@ -70,7 +71,7 @@ namespace Accero {
                         } while ((i <= 10000000));
                         bRet = Module1.ReadFile(hComm, rDATA, 30, ref rLen, IntPtr.Zero);
 
-                        if (((rDATA[0] == 36) & (rDATA[1] == 115) & (rDATA[2] == 99))) {    // "$sc"+CR+LF
+                        if (((rLen >= 3) & (rDATA[0] == 36) & (rDATA[1] == 115) & (rDATA[2] == 99))) {    // "$sc"+CR+LF
                             TextBox2.Text = "Connect";             // ready check return
                             Module1.MsrFlag = 0;                 // statr mesuring condition flag : 0  Connect OK
                         } else {
@@ -92,7 +93,7 @@ namespace Accero {
             Module1.MsrFlag = 0;
 
             timeOut.ReadTotalTimeoutMultiplier = 3000;      // time-out
-            bRet = Module1.SetCommState(hComm, ref stDCB);
+            bRet = Module1.SetCommTimeouts(hComm, ref timeOut);
             wDATA = "#TD1AA10\r";                 // Stop output
             dLen = Microsoft.VisualBasic.Strings.Len(wDATA);
             bRet = Module1.WriteFile(hComm, ref wDATA, dLen, ref wLen, IntPtr.Zero);
@@ -108,13 +109,13 @@ namespace Accero {
 
             TextBox3.Text = "";                   // TextBox Clear
             timeOut.ReadTotalTimeoutMultiplier = 3000; // Change timeoutvalue
-            bRet = Module1.SetCommState(hComm, ref stDCB);
+            bRet = Module1.SetCommTimeouts(hComm, ref timeOut);
             wDATA = "#TD1AA13\r";         // Level setting command transmission
             dLen = Microsoft.VisualBasic.Strings.Len(wDATA);
             bRet = Module1.WriteFile(hComm, ref wDATA, dLen, ref wLen, IntPtr.Zero);
             if (bRet) {                    // Receive response
                 rRet = Module1.ReadFile(hComm, rDATA, 30, ref rLen, IntPtr.Zero);
-                if ((rRet & rDATA[0] == 64)) {
+                if ((rRet & rLen >= 13 & rDATA[0] == 64)) {
                     System.Windows.Forms.Application.DoEvents();
 
                     //Ascii→数値変換(X=A000)
@@ -153,6 +154,9 @@ namespace Accero {
 
         // [EX]Button4 Clicked
         private void Button4_Click(object sender, EventArgs e) {
+            if (Accero.Module1.F2.IsDisposed) {       // The graph was closed: open a new one
+                Accero.Module1.F2 = new Form2();
+            }
             Accero.Module1.F2.Show();
         }
 
@@ -169,7 +173,7 @@ namespace Accero {
 
             Module1.MsrFlag =0 - 1;                 // Measurement flag (-1: start OK)
             timeOut.ReadTotalTimeoutMultiplier = 10000;  // Change timeoutvalue
-            bRet = Module1.SetCommState(hComm, ref stDCB);
+            bRet = Module1.SetCommTimeouts(hComm, ref timeOut);
             wDATA = "#TD1AA10\r";             // Buffer Clear command transmission
             dLen = Microsoft.VisualBasic.Strings.Len(wDATA);
             bRet = Module1.WriteFile(hComm, ref wDATA, dLen, ref wLen, IntPtr.Zero);
@@ -181,7 +185,7 @@ namespace Accero {
                     bRet = Module1.WriteFile(hComm, ref wDATA, dLen, ref wLen, IntPtr.Zero);
                     rRet = Module1.ReadFile(hComm, rDATA, 110, ref rLen, IntPtr.Zero);
                     if (rRet) {
-                        if (rDATA[0] == 64) {
+                        if (rLen >= 109 & rDATA[0] == 64) {
                             j = 0;
                             do {
                                 System.Windows.Forms.Application.DoEvents();
@@ -208,6 +212,9 @@ namespace Accero {
                                 Module1.Index = ((short)(Module1.Index + 1));
                                 j = (j + 1);
                             } while ((j <= 8));
+                            if ((Module1.Index + 9 > Module1.CountMax)) {   // No room for 9 more samples and the end mark
+                                Module1.MsrFlag = 0;
+                            }
                         }
                     }
                 } // end of while
@@ -225,7 +232,7 @@ namespace Accero {
             System.Windows.Forms.Application.DoEvents();
             TextBox4.Text = "";    // TextBox4 Clear
             timeOut.ReadTotalTimeoutMultiplier = 300; // Change timeoutvalue
-            bRet = Module1.SetCommState(hComm, ref stDCB);
+            bRet = Module1.SetCommTimeouts(hComm, ref timeOut);
             wDATA = "#TD1AA10\r";         // Buffer Clear command transmission
             dLen = Microsoft.VisualBasic.Strings.Len(wDATA);
             bRet = Module1.WriteFile(hComm, ref wDATA, dLen, ref wLen, IntPtr.Zero);
@@ -250,7 +257,7 @@ namespace Accero {
 
             bRet = (System.Windows.Forms.MessageBox.Show("ファイルに保存します。") != System.Windows.Forms.DialogResult.None);
 
-            MyDialog.Filter = "data file(*.csv)|*csv|all file(*.*)|*.*";
+            MyDialog.Filter = "data file(*.csv)|*.csv|all file(*.*)|*.*";
             MyDialog.FilterIndex = 1;
 
             MyDialog.RestoreDirectory = true;

@@ -171,13 +171,18 @@ namespace Accero {
                 int y1 = (int)((Ymst + Ysiz / 2 - (double)Module1.Y_Data[i + 1] * Ysiz / 2 / 45000));
                 graphpen = new Pen(Color.Blue, 3);
                 e.Graphics.DrawLine(graphpen, x0, y0, x1, y1);
+                graphpen.Dispose();
                 int x2 = (int)((Xmst + Xsiz / 2 + (double)Module1.Z_Data[i] * Xsiz / 2 / 12000));
                 int y2 = (int)((Ymst + Ysiz / 2 - (double)Module1.Y_Data[i] * Ysiz / 2 / 45000));
                 int x3 = (int)((Xmst + Xsiz / 2 + (double)Module1.Z_Data[i + 1] * Xsiz / 2 / 12000));
                 int y3 = (int)((Ymst + Ysiz / 2 - (double)Module1.Y_Data[i + 1] * Ysiz / 2 / 45000));
                 graphpen = new Pen(Color.Red, 3);
                 e.Graphics.DrawLine(graphpen, x2, y2, x3, y3);
+                graphpen.Dispose();
             }
+            frmpen.Dispose();
+            linepen.Dispose();
+            fonty.Dispose();
         }
 
         private void Form2_Paint(object sender, PaintEventArgs e) {

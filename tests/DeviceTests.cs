@@ -39,6 +39,9 @@ namespace Accero.Tests {
         [Fact]
         public void ConnectAnswersConnectAndTellsPortsThatCantBeUsed() {
             Connect();
+            int open = Directory.GetFiles("/proc/self/fd").Length;
+            Connect();   // again: the first port is closed, not left open
+            Assert.Equal(open, Directory.GetFiles("/proc/self/fd").Length);
             form.TextBox1.Text = Path.Combine(folder, "COM9");
             form.Button1.PerformClick();
             Assert.Equal("NoExist", form.TextBox2.Text);
@@ -71,6 +74,15 @@ namespace Accero.Tests {
             }
             Assert.Equal(32767, Module1.X_Data[Module1.Index]);
             Assert.Equal(32767, Module1.C_Data[Module1.Index]);
+        }
+
+        [Fact]
+        public void MeasuringStopsWhenTheArraysAreFull() {
+            Connect();
+            form.Button5.PerformClick();   // about 100 s at the stand-in's 100 samples a second
+            Assert.Equal("End of Mesure", form.TextBox5.Text);
+            Assert.True(Module1.Index <= Module1.CountMax, "Index " + Module1.Index);
+            Assert.Equal(32767, Module1.X_Data[Module1.Index]);
         }
 
         [Fact]
