@@ -48,7 +48,7 @@ namespace Accero {
         private void Button1_Click(object sender, EventArgs e) {
             CommName = TextBox1.Text;
             Module1.CloseHandle(hComm);       // Close the port of an earlier Connect
-            hComm = Module1.CreateFile(ref CommName, (unchecked(((Int32)0x80000000))) | (unchecked(((Int32)0x40000000))), 0, IntPtr.Zero, 3, 128, IntPtr.Zero);
+            hComm = Module1.CreateFile(ref CommName, unchecked((int)0x80000000) | 0x40000000, 0, IntPtr.Zero, 3, 128, IntPtr.Zero);
             if ((hComm != -1)) {
                 stDCB.BaudRate = 19200;
                 stDCB.fBitFields = 4129;       // Setup the parameter of COM-Port
@@ -171,14 +171,14 @@ namespace Accero {
             TextBox5.Text = "Start";
             Module1.Index = 0;
 
-            Module1.MsrFlag =0 - 1;                 // Measurement flag (-1: start OK)
+            Module1.MsrFlag = -1;                 // Measurement flag (-1: start OK)
             timeOut.ReadTotalTimeoutMultiplier = 10000;  // Change timeoutvalue
             bRet = Module1.SetCommTimeouts(hComm, ref timeOut);
             wDATA = "#TD1AA10\r";             // Buffer Clear command transmission
             dLen = Microsoft.VisualBasic.Strings.Len(wDATA);
             bRet = Module1.WriteFile(hComm, ref wDATA, dLen, ref wLen, IntPtr.Zero);
             if ((bRet)) {
-                while ((Module1.MsrFlag == 0 - 1)) {  // All Measurement data input
+                while (Module1.MsrFlag == -1) {  // All Measurement data input
                     System.Windows.Forms.Application.DoEvents();
                     wDATA = "#TD1AA11\r";     // Buffercoutn check commnad transmission
                     dLen = Microsoft.VisualBasic.Strings.Len(wDATA);
@@ -209,7 +209,7 @@ namespace Accero {
                                     Module1.C_Data[Module1.Index] = ((short)((Module1.C_Data[Module1.Index] * 16) + (rDATA[(j * 12) + i] - 48)));
                                 } // end of for
 
-                                Module1.Index = ((short)(Module1.Index + 1));
+                                Module1.Index = Module1.Index + 1;
                                 j = (j + 1);
                             } while ((j <= 8));
                             if ((Module1.Index + 9 > Module1.CountMax)) {   // No room for 9 more samples and the end mark
@@ -278,8 +278,7 @@ namespace Accero {
                 Microsoft.VisualBasic.FileSystem.WriteLine(1, Module1.C_Center);
 
                 //Output Measurement Datas
-                int loopTo = Module1.Index;
-                for (i = 0; i <= loopTo; i++) {
+                for (i = 0; i <= Module1.Index; i++) {
                     Microsoft.VisualBasic.FileSystem.Write(1, Module1.X_Data[i]);
                     Microsoft.VisualBasic.FileSystem.Write(1, Module1.Y_Data[i]);
                     Microsoft.VisualBasic.FileSystem.Write(1, Module1.Z_Data[i]);
