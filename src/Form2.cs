@@ -156,9 +156,8 @@ namespace Accero {
             string sx0 = "0";
             string sx1 = "1000";
             string sx2 = "-1000";
-            Single fontsz = ((Single)(12));
-            Font fonty = new Font("Arial", fontsz);
-            e.Graphics.DrawString(sx0, fonty, Brushes.Black, (float)(Xmst + 620 / 2), 20.0f);
+            Font fonty = new Font("Arial", 12);
+            e.Graphics.DrawString(sx0, fonty, Brushes.Black, (float)(Xmst + Xsiz / 2), 20.0f);
             e.Graphics.DrawString(sx1, fonty, Brushes.Black, (float)(Xmst - 8), (float)(Ymst + 390 / 2 - 1000 * 390 / 2 / 45000));
             e.Graphics.DrawString(sx2, fonty, Brushes.Black, (float)(Xmst - 8), (float)(Ymst + 390 / 2 + 1000 * 390 / 2 / 45000));
 
