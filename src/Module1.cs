@@ -88,7 +88,7 @@ namespace Accero {
 
         //COMPort操作用
         [DllImport("kernel32.dll", EntryPoint = "CreateFileA", ExactSpelling = true, SetLastError = true, CharSet = CharSet.Ansi)]
-        public static extern int CreateFile([MarshalAs(UnmanagedType.VBByRefStr)] ref string lpFileName, int dwDesiredAccess, int dwShareMode, IntPtr lpSecurityAttributes, int dwCreatonDisposition, int dwFlagsAndAttributes, IntPtr hTemplateFile);
+        public static extern int CreateFile([MarshalAs(UnmanagedType.VBByRefStr)] ref string lpFileName, int dwDesiredAccess, int dwShareMode, IntPtr lpSecurityAttributes, int dwCreationDisposition, int dwFlagsAndAttributes, IntPtr hTemplateFile);
         /// <summary>
         /// Handles are passed as int, which only matches the native handle size in a 32-bit
         /// process.
